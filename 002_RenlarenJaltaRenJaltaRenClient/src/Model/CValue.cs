@@ -1,0 +1,9 @@
+namespace Renlaren.JaltaRen.JaltaRenClient.Model
+{
+    class CValue
+    {
+        public CValue()
+        {
+        }
+    }
+}
