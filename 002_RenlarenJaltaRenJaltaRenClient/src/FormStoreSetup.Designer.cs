@@ -160,11 +160,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             this.cmbPrint3Copies.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPrint3Copies.FormattingEnabled = true;
             this.cmbPrint3Copies.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "1",
+            "2",
+            "3",
+            "4",
+            "5"});
             this.cmbPrint3Copies.Location = new System.Drawing.Point(266, 133);
             this.cmbPrint3Copies.Name = "cmbPrint3Copies";
             this.cmbPrint3Copies.Size = new System.Drawing.Size(72, 23);
@@ -175,11 +175,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             this.cmbPrint2Copies.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPrint2Copies.FormattingEnabled = true;
             this.cmbPrint2Copies.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "1",
+            "2",
+            "3",
+            "4",
+            "5"});
             this.cmbPrint2Copies.Location = new System.Drawing.Point(266, 77);
             this.cmbPrint2Copies.Name = "cmbPrint2Copies";
             this.cmbPrint2Copies.Size = new System.Drawing.Size(72, 23);
@@ -226,11 +226,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             this.cmbPrint1Copies.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPrint1Copies.FormattingEnabled = true;
             this.cmbPrint1Copies.Items.AddRange(new object[] {
-            "",
-            "",
-            "",
-            "",
-            ""});
+            "1",
+            "2",
+            "3",
+            "4",
+            "5"});
             this.cmbPrint1Copies.Location = new System.Drawing.Point(266, 20);
             this.cmbPrint1Copies.Name = "cmbPrint1Copies";
             this.cmbPrint1Copies.Size = new System.Drawing.Size(72, 23);

@@ -331,8 +331,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient
                         // The folder name is created after the control values are copied and
                         // before the first save, so the new record has its key when it is stored.
                         webOrderConfigData.BusinessFolderName = webOrderConfigXML.GetNewBusinessName();
-                        ADOResult storeResult = webOrderConfigXML.SaveWebOrderConfigInfo(webOrderConfigData);
-                        if (storeResult == ADOResult.Success)
+                        RValue storeResult = webOrderConfigXML.SaveWebOrderConfigInfo(webOrderConfigData);
+                        if (storeResult == RValue.OK)
                         {
                             webOrderConfigXML.SelectWebOrderConfigInfo(webOrderConfigData.BusinessFolderName, WebOrderConfigData);
                             // Auto-start is applied only after a successful save. A failed save
@@ -354,8 +354,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient
                         // holds the new values even if the save fails.
                         webOrderConfigData = WebOrderConfigData;
                         GetWebOrderConfigInfoFromCtrl(webOrderConfigData);
-                        ADOResult storeResult = webOrderConfigXML.SaveWebOrderConfigInfo(webOrderConfigData);
-                        if (storeResult == ADOResult.Success)
+                        RValue storeResult = webOrderConfigXML.SaveWebOrderConfigInfo(webOrderConfigData);
+                        if (storeResult == RValue.OK)
                         {
                             webOrderConfigXML.SelectWebOrderConfigInfo(webOrderConfigData.BusinessFolderName, WebOrderConfigData);
                             AppTools.SetApplicationStartupRun(chkAutoStartTorveTixClientAfterReboot.Checked);

@@ -12,6 +12,7 @@ using System.Printing;
 using Renlaren.JaltaRen.JaltaRenClient.Model;
 using Renlaren.JaltaRen.JaltaRenClient.Common;
 using Renlaren.JaltaRen.JaltaRenClient.SocketCommand;
+using static Renlaren.JaltaRen.JaltaRenClient.WebOrderDownload;
 
 namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
 {

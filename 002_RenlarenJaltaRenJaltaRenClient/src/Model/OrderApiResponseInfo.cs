@@ -2,7 +2,6 @@
 
 using System;
 using System.Collections.Generic;
-using Renlaren.JaltaRen.JaltaRenClient.Data;
 
 #endregion
 

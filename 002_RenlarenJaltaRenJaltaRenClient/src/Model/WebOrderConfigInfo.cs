@@ -77,6 +77,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Model
         {
             get
             {
+                if (!string.IsNullOrEmpty(Properties.Settings.Default.WebsiteUrl))
+                    return new string[] { Properties.Settings.Default.WebsiteUrl };
                 return new string[] {
                     "orderportal.example",
                     "my.orderportal.example",

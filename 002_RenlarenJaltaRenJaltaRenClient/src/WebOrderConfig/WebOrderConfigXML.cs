@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using Renlaren.JaltaRen.JaltaRenClient.Model;
 using Renlaren.JaltaRen.JaltaRenClient.Common;
-using Renlaren.JaltaRen.JaltaRenClient.Common.Enumeration;
-using Renlaren.JaltaRen.JaltaRenClient.DAL;
 
 
 namespace Renlaren.JaltaRen.JaltaRenClient.WebOrderConfig

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using zNiI4E5BCtDIeX2ZOu;
 
 namespace Renlaren.JaltaRen.JaltaRenClient.AutoUpdate.Common
 {
