@@ -57,6 +57,23 @@ namespace Tests
             return "http://127.0.0.1:" + port;
         }
 
+        public static T Find<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>
+        /// Removes every store from the (test) registry and from the client's cached list.
+        /// </summary>
+        public static void ClearStores()
+        {
+            using (RegistryKey list = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Windows\JaltaRenWebOrderConfig\BusinessList"))
+            {
+                foreach (string name in list.GetSubKeyNames()) list.DeleteSubKeyTree(name);
+            }
+            Renlaren.JaltaRen.JaltaRenClient.Model.GVariable.ListWebOrderConfigData = null;
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -80,12 +97,18 @@ namespace Tests
         public DialogResult Answer = DialogResult.OK;
         private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 100 };
 
+        /// <summary>
+        /// Called for each modal form first; true when it dealt with the form itself.
+        /// </summary>
+        public Func<Form, bool> Handle = form => false;
+
         public DialogCloser()
         {
             _timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.IsDisposed).ToList())
                 {
+                    if (Handle(form)) continue;
                     Texts.Add(TextOf(form));
                     form.DialogResult = Answer;
                     form.Close();
