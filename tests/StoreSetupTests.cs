@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using OrderServiceStub;
 using Renlaren.JaltaRen.JaltaRenClient;
 using Renlaren.JaltaRen.JaltaRenClient.Common;
 using Renlaren.JaltaRen.JaltaRenClient.Model;
@@ -57,6 +58,27 @@ namespace Tests
             Assert.True(AppTools.GetApplicationIsStartupRun());
             AppTools.SetApplicationStartupRun(false);
             Assert.False(AppTools.GetApplicationIsStartupRun());
+        }
+
+        [Fact]
+        public void EditingAStoreSavesItsNewValuesUnderTheSameFolder()
+        {
+            WebOrderConfigInfo store = TestHost.AddStore();
+            FormStoreSetup form = new FormStoreSetup(store);
+            form.Show();
+            Assert.Equal("demo123", TestHost.Find<TextBox>(form, "txtBackOfficePassword").Text);
+            TestHost.Find<TextBox>(form, "txtBusinessName").Text = "Golden Wok East";
+            TestHost.Find<TextBox>(form, "txtPrint1Width").Text = "300";
+            using (DialogCloser closer = new DialogCloser())
+            {
+                TestHost.Find<Button>(form, "btnSave").PerformClick();
+            }
+            Assert.Equal(FormStoreSetup.Results.EditSuccess, form.Result);
+            WebOrderConfigInfo saved = WebOrderConfigFactory.GetWebOrderConfig().SelectWebOrderConfigInfo().Single();
+            Assert.Equal("0", saved.BusinessFolderName);
+            Assert.Equal("Golden Wok East", saved.BusinessName);
+            Assert.Equal(300, saved.Receipt1Width);
+            Assert.Equal("demo123", store.BackOfficePassword);
         }
 
         [Fact]
@@ -146,6 +168,46 @@ namespace Tests
                 Application.Run(new FormMain());
             }
             Assert.True(setupOpened);
+        }
+
+        [Fact]
+        public void TheMainWindowHasAPagePerStoreAndDeletingTheStoreRemovesIt()
+        {
+            OrderService service;
+            TestHost.UseOrderService(TestHost.StartOrderService(out service));
+            TestHost.AddStore();
+            FormMain main = new FormMain();
+            TabControl tabs = main.Controls.OfType<TabControl>().Single();
+            main.Shown += delegate
+            {
+                Assert.Equal("Golden Wok", tabs.TabPages[0].Text);
+                main.BeginInvoke(new MethodInvoker(TestHost.Find<Button>(main, "btnSystemSetup").PerformClick));
+            };
+            bool deleting = false;
+            using (DialogCloser closer = new DialogCloser { Answer = DialogResult.Yes })
+            {
+                closer.Handle = form =>
+                {
+                    if (!(form is FormStoreSetup)) return false;
+                    Button delete = TestHost.Find<Button>(form, "btnDelete");
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        if (deleting || !delete.CanSelect) return;
+                        deleting = true;
+                        delete.PerformClick();
+                    }));
+                    return true;
+                };
+                System.Windows.Forms.Timer done = new System.Windows.Forms.Timer { Interval = 200 };
+                done.Tick += delegate { if (tabs.TabCount == 0) main.Close(); };
+                done.Start();
+                Application.Run(main);
+                done.Dispose();
+                Assert.Equal("删除成功", closer.Texts.Last());
+            }
+            Assert.Equal(0, tabs.TabCount);
+            Assert.Empty(WebOrderConfigFactory.GetWebOrderConfig().SelectWebOrderConfigInfo());
+            service.Stop();
         }
 
         [Fact]

@@ -74,6 +74,32 @@ namespace Tests
             Renlaren.JaltaRen.JaltaRenClient.Model.GVariable.ListWebOrderConfigData = null;
         }
 
+        /// <summary>
+        /// Points the client at the order-service stand-in (the client's WebsiteUrl setting).
+        /// </summary>
+        public static void UseOrderService(string url)
+        {
+            Renlaren.JaltaRen.JaltaRenClient.Properties.Settings.Default["WebsiteUrl"] = url;
+        }
+
+        /// <summary>
+        /// Stores one store for the stand-in's data file (store 101, user demo) and returns it.
+        /// </summary>
+        public static Renlaren.JaltaRen.JaltaRenClient.Model.WebOrderConfigInfo AddStore(string printer1Name = "")
+        {
+            ClearStores();
+            Renlaren.JaltaRen.JaltaRenClient.WebOrderConfig.WebOrderConfigFactory.GetWebOrderConfig().SaveWebOrderConfigInfo(new Renlaren.JaltaRen.JaltaRenClient.Model.WebOrderConfigInfo
+            {
+                BusinessFolderName = "0", BusinessName = "Golden Wok", BusinessEntityID = 101,
+                BackOfficeUserName = "demo", BackOfficePassword = "demo123", Printer1Name = printer1Name, Print1Copies = 1,
+                PlaySoundEverySecondsAfterDownload = 0, WebOrderDownloadFinishedPlayMusicTimes = 1
+            });
+            // Mono writes a changed key to disk a moment later; a delete before that would be undone.
+            string values = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono/registry/CurrentUser/software/microsoft/windows nt/currentversion/windows/jaltarenweborderconfig/businesslist/0/values.xml");
+            WaitFor(() => File.Exists(values));
+            return Renlaren.JaltaRen.JaltaRenClient.Model.GVariable.ListWebOrderConfigData.Single();
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
@@ -106,12 +132,12 @@ namespace Tests
         {
             _timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.IsDisposed).ToList())
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !f.IsDisposed && !f.InvokeRequired).ToList())
                 {
                     if (Handle(form)) continue;
                     Texts.Add(TextOf(form));
                     form.DialogResult = Answer;
-                    form.Close();
+
                 }
             };
             _timer.Start();

@@ -14,7 +14,9 @@ namespace Renlaren.JaltaRen.JaltaRenClient
 
         public FormMain()
         {
-            tabStores = new TabControl { Dock = DockStyle.Fill };
+            // Not a tab stop: when a deleted store's page is the last one, Mono would otherwise move
+            // the focus onto the empty tab control and fail there.
+            tabStores = new TabControl { Dock = DockStyle.Fill, TabStop = false };
             Controls.Add(tabStores);
             Text = "Online Orders " + GVariable.ProductVersion;
             ClientSize = new System.Drawing.Size(1016, 734);
