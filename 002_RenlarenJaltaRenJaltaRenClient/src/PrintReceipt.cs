@@ -49,7 +49,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient
 
         private static void SetAppearance(PrintDocument pd, string printerName, int width, int height, int marginLeft)
         {
-            pd.PrinterSettings.PrinterName = printerName;
+            // Mono fails on the name of a printer that is not installed; printing checks it anyway.
+            if (CheckPrinterExist(printerName))
+            {
+                pd.PrinterSettings.PrinterName = printerName;
+            }
             pd.DefaultPageSettings.PaperSize = new PaperSize("Receipt", width, height);
             pd.DefaultPageSettings.Margins = new Margins(marginLeft, 0, 0, 0);
         }

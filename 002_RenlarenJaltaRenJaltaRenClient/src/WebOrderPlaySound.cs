@@ -126,10 +126,10 @@ namespace Renlaren.JaltaRen.JaltaRenClient
                 // in that case.
                 _bw.CancelAsync();
                 _playCount = 0;
-                _bw.RunWorkerAsync();
-                // Starting the sound after the worker means the first wait reads AudioLength while
-                // the file is still being opened.
+                // The sound starts before the worker, so that the first wait reads the length of
+                // the file that is open.
                 PlayWebOrderDownloadFinishedMusic();
+                _bw.RunWorkerAsync();
             }
             catch (Exception ex)
             {

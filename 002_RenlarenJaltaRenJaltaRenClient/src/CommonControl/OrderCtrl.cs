@@ -417,7 +417,6 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
 
             if (string.IsNullOrEmpty(WebOrderConfigData.Printer2Name) || PrintReceipt.CheckPrinterExist(WebOrderConfigData.Printer2Name))
             {
-                btnSystemSetup.Text = "System Setup";
                 _printer2LastErrorTime = DateTime.Now.AddDays(-1);
             }
             else
@@ -432,7 +431,6 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
 
             if (string.IsNullOrEmpty(WebOrderConfigData.Printer3Name) || PrintReceipt.CheckPrinterExist(WebOrderConfigData.Printer3Name))
             {
-                btnSystemSetup.Text = "System Setup";
                 _printer3LastErrorTime = DateTime.Now.AddDays(-1);
             }
             else
