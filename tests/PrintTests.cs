@@ -29,7 +29,8 @@ namespace Tests
             TestHost.UseOrderService(TestHost.StartOrderService(out _service));
             _winmmLog = Path.Combine(TestHost.NewFolder(), "winmm.log");
             Environment.SetEnvironmentVariable("WINMM_LOG", _winmmLog);
-            GVariable.SoundFileFullPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sounds", "CaoDao.wav");
+            // As the program names it, beside the exe; here the exe is the test host.
+            GVariable.SoundFileFullPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + @"\Sounds\CaoDao.wav";
         }
 
         public void Dispose()

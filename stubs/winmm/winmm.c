@@ -103,6 +103,7 @@ static int run(const char *command, char *ret, int ret_len)
         unsigned long long length_ms;
         int err;
         if (!next_token(&p, file, sizeof file)) return ERR_MISSING_PARAMETER;
+        for (char *c = file; *c; c++) if (*c == '\\') *c = '/';   /* Windows paths, as winmm takes them */
         snprintf(name, sizeof name, "%s", file);      /* without an alias the file is the name */
         while (next_token(&p, word, sizeof word))
             if (!strcasecmp(word, "alias") && !next_token(&p, name, sizeof name)) return ERR_MISSING_PARAMETER;
