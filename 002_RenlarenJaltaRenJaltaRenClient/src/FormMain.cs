@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Renlaren.JaltaRen.JaltaRenClient.CommonControl;
 using Renlaren.JaltaRen.JaltaRenClient.Model;
+using Renlaren.JaltaRen.JaltaRenClient.SocketCommand;
 
 namespace Renlaren.JaltaRen.JaltaRenClient
 {
@@ -54,6 +55,7 @@ namespace Renlaren.JaltaRen.JaltaRenClient
 
         private void FormMain_Shown(object sender, EventArgs e)
         {
+            NoticeListener.Start(Properties.Settings.Default.NoticePort);
             foreach (TabPage page in tabStores.TabPages)
             {
                 OrderCtrl orderCtrl = (OrderCtrl)page.Controls[0];

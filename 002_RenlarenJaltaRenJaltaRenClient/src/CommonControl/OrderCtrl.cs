@@ -99,6 +99,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
 
             _webOrderConfigData = webOrderConfigData;
             this.WebOrderPlaySound = new WebOrderPlaySound(webOrderConfigData);
+            NoticeListener.FinishDownloadWebOrder += (ipEndPoint, stationID) => { if (IsHandleCreated) BeginInvoke(new MethodInvoker(() => ReceiveFinishDownloadWebOrder(ipEndPoint, stationID))); };
+            NoticeListener.DownloadOrderSummaryReceived += summary => { if (IsHandleCreated) BeginInvoke(new MethodInvoker(() => RefreshOrder(summary))); };
 
             _tempFolder = Application.StartupPath + "\\Temp";
 

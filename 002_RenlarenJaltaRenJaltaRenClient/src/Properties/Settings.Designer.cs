@@ -34,5 +34,17 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Properties {
                 return ((string)(this["WebsiteUrl"]));
             }
         }
+        
+        /// <summary>
+        /// 接收其他工作站通知的 UDP 端口
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("8091")]
+        public int NoticePort {
+            get {
+                return ((int)(this["NoticePort"]));
+            }
+        }
     }
 }
