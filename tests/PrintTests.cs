@@ -109,7 +109,7 @@ namespace Tests
                 orders.BeginDownloadOrder();
                 // The pass ends with the alert, whether or not anything printed.
                 Assert.True(TestHost.WaitFor(() => Plays() > 0, 60));
-                Assert.False(new[] { 1003, 1004, 1005 }.Any(_service.IsDownloaded));
+                Assert.DoesNotContain(new[] { 1003, 1004, 1005 }, _service.IsDownloaded);
                 orders.ShowData();
                 Assert.Single(closer.Texts);
             }
