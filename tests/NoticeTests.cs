@@ -20,7 +20,7 @@ namespace Tests
     {
         private readonly OrderService _service;
         private readonly int _port = TestHost.FreePort();
-        private readonly Form _host = new Form { ClientSize = new System.Drawing.Size(1016, 734) };
+        private readonly Form _host;
         private readonly OrderCtrl _orders;
         private readonly WebOrderConfigInfo _store;
 
@@ -29,10 +29,7 @@ namespace Tests
             TestHost.UseOrderService(TestHost.StartOrderService(out _service));
             _store = TestHost.AddStore();
             NoticeListener.Start(_port);
-            _orders = new OrderCtrl(_store) { Dock = DockStyle.Fill };
-            _host.Controls.Add(_orders);
-            _host.Show();
-            _orders.ShowData();
+            _orders = TestHost.ShowOrders(_store, out _host);
         }
 
         public void Dispose()

@@ -36,32 +36,6 @@ namespace Tests
             if (_host != null) _host.Dispose();
         }
 
-        private OrderCtrl ShowOrders()
-        {
-            _host = new Form { ClientSize = new System.Drawing.Size(1016, 734) };
-            OrderCtrl orders = new OrderCtrl(_store) { Dock = DockStyle.Fill };
-            _host.Controls.Add(orders);
-            _host.Show();
-            orders.ShowData();
-            return orders;
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        private static List<int> OrderIDs(OrderCtrl orders)
-        {
-            return TestHost.Find<DataGridView>(orders, "dgvMain").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["OrderID"].Value).ToList();
-        }
-
-        private static void Select(OrderCtrl orders, int orderID)
-        {
-            DataGridView grid = TestHost.Find<DataGridView>(orders, "dgvMain");
-            Renlaren.JaltaRen.JaltaRenClient.Common.AppTools.SelectDgvRow(grid, OrderIDs(orders).IndexOf(orderID));
-        }
-
         [Fact]
         public void TheApiClientReadsFiltersAndMarksOrdersAndFailsOnBadCredentialsOrNoService()
         {
@@ -96,8 +70,8 @@ namespace Tests
         [Fact]
         public void TodaysOrdersListSortedWithTheirCaptionAndSummaryAndFollowTheFilters()
         {
-            OrderCtrl orders = ShowOrders();
-            Assert.Equal(new[] { 1001, 1002, 1003, 1004, 1005 }, OrderIDs(orders));
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
+            Assert.Equal(new[] { 1001, 1002, 1003, 1004, 1005 }, TestHost.OrderIDs(orders));
             Assert.EndsWith("(2/5)", TestHost.Find<Button>(orders, "btnTodayOrders").Text);
             Assert.Equal("Total:5", TestHost.Find<Label>(orders, "lblTotal").Text);
             Assert.Equal("Takeout:2", TestHost.Find<Label>(orders, "lblTakeout").Text);
@@ -106,13 +80,13 @@ namespace Tests
             Assert.Equal("Cash:2", TestHost.Find<Label>(orders, "lblCash").Text);
             Assert.Equal("0/5", TestHost.Find<Label>(orders, "lblRecordCount").Text);
 
-            Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnNeedDownload"), EventArgs.Empty);
-            Assert.Equal(new[] { 1003, 1004, 1005 }, OrderIDs(orders));
-            Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnDownloaded"), EventArgs.Empty);
-            Assert.Equal(new[] { 1001, 1002 }, OrderIDs(orders));
-            Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnAllOrders"), EventArgs.Empty);
+            TestHost.Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnNeedDownload"), EventArgs.Empty);
+            Assert.Equal(new[] { 1003, 1004, 1005 }, TestHost.OrderIDs(orders));
+            TestHost.Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnDownloaded"), EventArgs.Empty);
+            Assert.Equal(new[] { 1001, 1002 }, TestHost.OrderIDs(orders));
+            TestHost.Call(orders, "btnAllOrders_Click", TestHost.Find<Button>(orders, "btnAllOrders"), EventArgs.Empty);
 
-            Select(orders, 1001);
+            TestHost.SelectOrder(orders, 1001);
             TestHost.Find<Button>(orders, "btnDown").PerformClick();
             Assert.Equal(1002, (int)TestHost.Find<DataGridView>(orders, "dgvMain").SelectedRows[0].Cells["OrderID"].Value);
             TestHost.Find<CheckBox>(orders, "chkSelectAll").Checked = true;
@@ -122,7 +96,7 @@ namespace Tests
         [Fact]
         public void SpecificDayShowsTheDayPickedInTheDateDialog()
         {
-            OrderCtrl orders = ShowOrders();
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
             using (DialogCloser closer = new DialogCloser())
             {
                 closer.Handle = form =>
@@ -136,7 +110,7 @@ namespace Tests
                 };
                 TestHost.Find<Button>(orders, "btnOneDay").PerformClick();
             }
-            Assert.Equal(new[] { 995, 996 }, OrderIDs(orders));
+            Assert.Equal(new[] { 995, 996 }, TestHost.OrderIDs(orders));
             Assert.Contains(DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), TestHost.Find<Button>(orders, "btnOneDay").Text);
         }
 
@@ -144,21 +118,21 @@ namespace Tests
         public void AFailedFetchShowsRefreshWhichFillsTheGridOnceTheServiceIsBack()
         {
             _service.Stop();
-            OrderCtrl orders = ShowOrders();
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
             Button refresh = TestHost.Find<Button>(orders, "btnRefresh");
             Assert.True(refresh.Visible);
-            Assert.Empty(OrderIDs(orders));
+            Assert.Empty(TestHost.OrderIDs(orders));
             _service.Start(new Uri(_url).Port);
             refresh.PerformClick();
             Assert.False(refresh.Visible);
-            Assert.Equal(5, OrderIDs(orders).Count);
+            Assert.Equal(5, TestHost.OrderIDs(orders).Count);
         }
 
         [Fact]
         public void DetailsShowTheReceiptAndConfirmMarksTheOrderDownloaded()
         {
-            OrderCtrl orders = ShowOrders();
-            Select(orders, 1003);
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
+            TestHost.SelectOrder(orders, 1003);
             int receiptWidth = 0;
             using (DialogCloser closer = new DialogCloser())
             {
@@ -188,12 +162,12 @@ namespace Tests
         [Fact]
         public void TheConfirmCellOfAPendingOrderMarksItDownloadedWithoutPrinting()
         {
-            OrderCtrl orders = ShowOrders();
-            Select(orders, 1004);
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
+            TestHost.SelectOrder(orders, 1004);
             DataGridView grid = TestHost.Find<DataGridView>(orders, "dgvMain");
             using (DialogCloser closer = new DialogCloser())
             {
-                Call(orders, "dgvMain_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Confirm"].Index, grid.SelectedRows[0].Index));
+                TestHost.Call(orders, "dgvMain_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Confirm"].Index, grid.SelectedRows[0].Index));
                 Assert.Equal("Done.", closer.Texts.Single());
             }
             Assert.True(_service.IsDownloaded(1004));
@@ -203,8 +177,8 @@ namespace Tests
         [Fact]
         public void SeeMapRoutesFromTheStoreToTheOrderAndGoToWebsiteOpensTheBackOffice()
         {
-            OrderCtrl orders = ShowOrders();
-            Select(orders, 1003);
+            OrderCtrl orders = TestHost.ShowOrders(_store, out _host);
+            TestHost.SelectOrder(orders, 1003);
             List<Form> opened = new List<Form>();
             using (DialogCloser closer = new DialogCloser())
             {

@@ -60,28 +60,6 @@ namespace Tests
             return File.Exists(_winmmLog) ? File.ReadAllLines(_winmmLog).Count(l => l.StartsWith("play ")) : 0;
         }
 
-        private OrderCtrl ShowOrders(WebOrderConfigInfo store)
-        {
-            _host = new Form { ClientSize = new System.Drawing.Size(1016, 734) };
-            OrderCtrl orders = new OrderCtrl(store) { Dock = DockStyle.Fill };
-            _host.Controls.Add(orders);
-            _host.Show();
-            orders.ShowData();
-            return orders;
-        }
-
-        private static void Call(object target, string method, params object[] args)
-        {
-            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
-        }
-
-        private static void Select(OrderCtrl orders, int orderID)
-        {
-            DataGridView grid = TestHost.Find<DataGridView>(orders, "dgvMain");
-            int row = grid.Rows.Cast<DataGridViewRow>().First(r => (int)r.Cells["OrderID"].Value == orderID).Index;
-            Renlaren.JaltaRen.JaltaRenClient.Common.AppTools.SelectDgvRow(grid, row);
-        }
-
         [Fact]
         public void TheAutomaticDownloadPrintsEachNewOrderMarksItAndPlaysTheAlert()
         {
@@ -89,7 +67,7 @@ namespace Tests
             store.Print1Copies = 2;
             store.WebOrderDownloadFinishedPlayMusicTimes = 2;
             int pdfs = PdfCount();
-            OrderCtrl orders = ShowOrders(store);
+            OrderCtrl orders = TestHost.ShowOrders(store, out _host);
             orders.BeginDownloadOrder();
             Assert.True(TestHost.WaitFor(() => new[] { 1003, 1004, 1005 }.All(_service.IsDownloaded), 90));
             Assert.True(WaitForPdfs(pdfs + 6));
@@ -103,7 +81,7 @@ namespace Tests
             WebOrderConfigInfo store = TestHost.AddStore("NoSuchPrinter");
             using (DialogCloser closer = new DialogCloser())
             {
-                OrderCtrl orders = ShowOrders(store);
+                OrderCtrl orders = TestHost.ShowOrders(store, out _host);
                 Assert.Equal("System Setup●", TestHost.Find<Button>(orders, "btnSystemSetup").Text);
                 Assert.StartsWith("Printer 1 may be not turned on", closer.Texts.Single());
                 orders.BeginDownloadOrder();
@@ -121,16 +99,16 @@ namespace Tests
             WebOrderConfigInfo store = TestHost.AddStore("Receipt");
             store.Printer2Name = "Receipt";
             int pdfs = PdfCount();
-            OrderCtrl orders = ShowOrders(store);
+            OrderCtrl orders = TestHost.ShowOrders(store, out _host);
             DataGridView grid = TestHost.Find<DataGridView>(orders, "dgvMain");
             using (DialogCloser closer = new DialogCloser { Answer = DialogResult.Yes })
             {
-                Select(orders, 1003);
-                Call(orders, "dgvMain_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Download"].Index, grid.SelectedRows[0].Index));
+                TestHost.SelectOrder(orders, 1003);
+                TestHost.Call(orders, "dgvMain_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["Download"].Index, grid.SelectedRows[0].Index));
                 Assert.True(_service.IsDownloaded(1003));
                 Assert.True(WaitForPdfs(pdfs + 2));
 
-                Select(orders, 1003);
+                TestHost.SelectOrder(orders, 1003);
                 TestHost.Find<Button>(orders, "btnReprint").PerformClick();
                 Assert.True(WaitForPdfs(pdfs + 4));
 

@@ -100,6 +100,37 @@ namespace Tests
             return Renlaren.JaltaRen.JaltaRenClient.Model.GVariable.ListWebOrderConfigData.Single();
         }
 
+        /// <summary>
+        /// A store's page, as the main window holds it, shown and filled.
+        /// </summary>
+        public static Renlaren.JaltaRen.JaltaRenClient.CommonControl.OrderCtrl ShowOrders(Renlaren.JaltaRen.JaltaRenClient.Model.WebOrderConfigInfo store, out Form host)
+        {
+            host = new Form { ClientSize = new System.Drawing.Size(1016, 734) };
+            Renlaren.JaltaRen.JaltaRenClient.CommonControl.OrderCtrl orders = new Renlaren.JaltaRen.JaltaRenClient.CommonControl.OrderCtrl(store) { Dock = DockStyle.Fill };
+            host.Controls.Add(orders);
+            host.Show();
+            orders.ShowData();
+            return orders;
+        }
+
+        public static List<int> OrderIDs(Control orders)
+        {
+            return Find<DataGridView>(orders, "dgvMain").Rows.Cast<DataGridViewRow>().Select(r => (int)r.Cells["OrderID"].Value).ToList();
+        }
+
+        public static void SelectOrder(Control orders, int orderID)
+        {
+            Renlaren.JaltaRen.JaltaRenClient.Common.AppTools.SelectDgvRow(Find<DataGridView>(orders, "dgvMain"), OrderIDs(orders).IndexOf(orderID));
+        }
+
+        /// <summary>
+        /// Calls one of the page's event handlers, as its (hidden) control would.
+        /// </summary>
+        public static void Call(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+        }
+
         public static bool WaitFor(Func<bool> condition, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
