@@ -73,12 +73,21 @@ namespace Tests
             Assert.True(WaitForPdfs(pdfs + 6));
             Assert.True(TestHost.WaitFor(() => TestHost.Find<Button>(orders, "btnTodayOrders").Text.EndsWith("(5/5)"), 30));
             Assert.Equal(2, Plays());
+
+            // The timer's fallback pass, due while the worker sleeps between its passes, runs at once.
+            typeof(OrderCtrl).GetField("_orderJobLastQueryTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(orders, DateTime.MinValue);
+            Stopwatch fallback = Stopwatch.StartNew();
+            TestHost.Call(orders, "timerMain_Tick", null, EventArgs.Empty);
+            Assert.True(fallback.Elapsed < TimeSpan.FromSeconds(20));
         }
 
         [Fact]
         public void AMissingPrinterMarksNothingAndWarnsWithADotAtMostOnceInTwoHours()
         {
             WebOrderConfigInfo store = TestHost.AddStore("NoSuchPrinter");
+            store.Printer2Name = "Receipt";
+            store.Print2Copies = 1;
+            int pdfs = PdfCount();
             using (DialogCloser closer = new DialogCloser())
             {
                 OrderCtrl orders = TestHost.ShowOrders(store, out _host);
@@ -88,6 +97,8 @@ namespace Tests
                 // The pass ends with the alert, whether or not anything printed.
                 Assert.True(TestHost.WaitFor(() => Plays() > 0, 60));
                 Assert.DoesNotContain(new[] { 1003, 1004, 1005 }, _service.IsDownloaded);
+                // Nor is anything printed on printer 2, which each pass would print again.
+                Assert.False(TestHost.WaitFor(() => PdfCount() > pdfs, 10));
                 orders.ShowData();
                 Assert.Single(closer.Texts);
             }

@@ -44,6 +44,7 @@ namespace Tests
                 Assert.Single(closer.Texts);
             }
             Assert.Equal(FormStoreSetup.Results.AddNewSuccess, form.Result);
+            Assert.Equal("secret", form.WebOrderConfigData.BackOfficePassword);
 
             WebOrderConfigInfo store = GVariable.ListWebOrderConfigData.Single();
             Assert.Equal(101, store.BusinessEntityID);
@@ -69,6 +70,7 @@ namespace Tests
             Assert.Equal("demo123", TestHost.Find<TextBox>(form, "txtBackOfficePassword").Text);
             TestHost.Find<TextBox>(form, "txtBusinessName").Text = "Golden Wok East";
             TestHost.Find<TextBox>(form, "txtPrint1Width").Text = "300";
+            TestHost.Find<CheckBox>(form, "chkUseHttps").Checked = true;
             using (DialogCloser closer = new DialogCloser())
             {
                 TestHost.Find<Button>(form, "btnSave").PerformClick();
@@ -78,6 +80,7 @@ namespace Tests
             Assert.Equal("0", saved.BusinessFolderName);
             Assert.Equal("Golden Wok East", saved.BusinessName);
             Assert.Equal(300, saved.Receipt1Width);
+            Assert.True(saved.UseHttps);
             Assert.Equal("demo123", store.BackOfficePassword);
         }
 

@@ -212,6 +212,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             {
                 this.components.Dispose();
             }
+            // The receipt's stream stays open while the picture shows it; it goes with the form.
+            if (disposing && (this._imgStream != null))
+            {
+                this._imgStream.Close();
+            }
             base.Dispose(disposing);
         }
 

@@ -26,8 +26,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient
 
         private BtnOperateType _operateType = BtnOperateType.Add;
         /// <summary>
-        /// Null when the form is opened for adding. In edit mode this is the caller's own object,
-        /// and saving writes into it directly.
+        /// Null when the form is opened for adding, until the new store is saved. In edit mode this
+        /// is the caller's own object, and saving writes into it directly.
         /// </summary>
         private WebOrderConfigInfo _webOrderConfigData = null;
         public WebOrderConfigInfo WebOrderConfigData
@@ -334,6 +334,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient
                         RValue storeResult = webOrderConfigXML.SaveWebOrderConfigInfo(webOrderConfigData);
                         if (storeResult == RValue.OK)
                         {
+                            // The new record becomes this form's, for the caller to read.
+                            _webOrderConfigData = webOrderConfigData;
                             webOrderConfigXML.SelectWebOrderConfigInfo(webOrderConfigData.BusinessFolderName, WebOrderConfigData);
                             // Auto-start is applied only after a successful save. A failed save
                             // leaves the startup setting unchanged.
@@ -412,11 +414,12 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             DataTable dt = new DataTable();
             try
             {
-                StreamReader sr = new StreamReader(dialog.FileName);
-                // Import only fills the controls; nothing is stored until Save. Any failure,
-                // including a file without "<NewDataSet>", shows the same message.
-                dt = ConvertBetweenDataTableAndXML_AX(sr.ReadToEnd());
-                sr.Close();
+                using (StreamReader sr = new StreamReader(dialog.FileName))
+                {
+                    // Import only fills the controls; nothing is stored until Save. Any failure,
+                    // including a file without "<NewDataSet>", shows the same message.
+                    dt = ConvertBetweenDataTableAndXML_AX(sr.ReadToEnd());
+                }
                 WebOrderConfigXML webOrderConfigXML = new WebOrderConfigXML(dt);
                 WebOrderConfigInfo webOrderConfigData = new WebOrderConfigInfo();
                 webOrderConfigXML.SelectWebOrderConfigInfo(webOrderConfigData);

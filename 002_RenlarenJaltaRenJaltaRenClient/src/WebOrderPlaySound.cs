@@ -65,8 +65,8 @@ namespace Renlaren.JaltaRen.JaltaRenClient
             {
                 ulong x = mplayer.AudioLength;
                 // Counted here on the worker thread, while BeginPlay and Stop write the same field
-                // from the caller.
-                _playCount++;
+                // from the caller; the atomic increment cannot overwrite the limit that Stop set.
+                System.Threading.Interlocked.Increment(ref _playCount);
 
                 int waitingTimeMilliseconds = (int)(x) + WebOrderConfigData.PlaySoundEverySecondsAfterDownload * 1000;
                 for (int i = 0; i < waitingTimeMilliseconds / 50; i++)

@@ -134,10 +134,11 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Common
             ia.SetColorMatrix(cm,
                ColorMatrixFlag.Default,
                ColorAdjustType.Bitmap);
-            ia.SetThreshold(0f);
             g.DrawImage(inputImage, new Rectangle(0, 0, inputImage.Width, inputImage.Height),
                    0, 0, resultBitmap.Width, resultBitmap.Height, GraphicsUnit.Pixel, ia);
             g.Save();
+            g.Dispose();
+            ia.Dispose();
             return resultBitmap;
         }
 
@@ -183,13 +184,15 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Common
 
                     Rectangle srcRect = new Rectangle(0, 0, inputImage.Width, inputImage.Height);
                     // This is the height after scaling the width to finalWidth. If it is taller
-                    // than the canvas, only a centred band of source rows is drawn.
+                    // than the canvas, only a centred band of source rows, as tall as the canvas
+                    // at that scale, is drawn over the whole canvas.
                     int destHeight = (int)((double)inputImage.Height * ((double)finalWidth / (double)inputImage.Width));
 
                     if (destHeight > finalHeight)
                     {
-                        srcRect.Y = (inputImage.Height - finalHeight) / 2;
-                        srcRect.Height = finalHeight;
+                        srcRect.Height = (int)((double)finalHeight * inputImage.Width / finalWidth);
+                        srcRect.Y = (inputImage.Height - srcRect.Height) / 2;
+                        destHeight = finalHeight;
                     }
 
                     newGraphics.DrawImage(inputImage, new Rectangle(0, 0, finalWidth, destHeight), srcRect, GraphicsUnit.Pixel);
@@ -202,13 +205,13 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Common
                     int paddingLeft2 = 0;
                     // This is the width after scaling the height to finalHeight. If it fits, the
                     // picture is centred and drawn at its scaled width. If not, a centred strip of
-                    // source columns is taken.
+                    // source columns, as wide as the canvas at that scale, is taken.
                     int destWidth = (int)((double)inputImage.Width * ((double)finalHeight / (double)inputImage.Height));
 
                     if (destWidth > finalWidth)
                     {
-                        srcRect2.X = (inputImage.Width - finalWidth) / 2;
-                        srcRect2.Width = finalWidth;
+                        srcRect2.Width = (int)((double)finalWidth * inputImage.Height / finalHeight);
+                        srcRect2.X = (inputImage.Width - srcRect2.Width) / 2;
                     }
                     else
                     {
@@ -241,6 +244,7 @@ namespace Renlaren.JaltaRen.JaltaRenClient.Common
             }
 
             newGraphics.Save();
+            newGraphics.Dispose();
             return resultBitmap;
         }
 

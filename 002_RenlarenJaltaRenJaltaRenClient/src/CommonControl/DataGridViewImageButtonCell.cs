@@ -120,8 +120,9 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
             {
 
                 // On disabled cells, odd rows get ControlLight. This changes the style object
-                // passed in, not a copy made here.
-                if (this.RowIndex % 2 == 1)
+                // passed in, not a copy made here. The painted row's index is the parameter,
+                // because a cell of a shared row has RowIndex -1.
+                if (rowIndex % 2 == 1)
                 {
                     cellStyle.BackColor = SystemColors.ControlLight;
                 }

@@ -618,9 +618,25 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
 
         private void DoOrderJob(bool sleep)
         {
-            lock (_lock)
+            // The timer's pass on the UI thread does not wait for the worker's, whose Invoke needs
+            // that thread; the worker sleeps after it lets the lock go.
+            if (System.Threading.Monitor.TryEnter(_lock, sleep ? System.Threading.Timeout.Infinite : 0))
             {
-                DoOrderJobNoLock(sleep);
+                try
+                {
+                    DoOrderJobNoLock();
+                }
+                finally
+                {
+                    System.Threading.Monitor.Exit(_lock);
+                }
+            }
+
+            // The worker sleeps the query frequency, in seconds, before completing and restarting.
+            // The timer path passes false so the UI thread is never put to sleep.
+            if (sleep)
+            {
+                System.Threading.Thread.Sleep(WebOrderConfigData.GetWebOrderQueryFrequency() * 1000);
             }
         }
 
@@ -629,7 +645,7 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
         /// set, only on the workstation chosen as the main one. Exceptions are logged so the worker
         /// loop keeps going.
         /// </summary>
-        private void DoOrderJobNoLock(bool sleep)
+        private void DoOrderJobNoLock()
         {
             try
             {
@@ -661,15 +677,15 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
                                     if (orderInfo.GetAllInfo())
                                     {
                                         // Marks an order downloaded only when its printer 1 print
-                                        // succeeds. Printers 2 and 3 print regardless of that
-                                        // result, so an order whose first print fails is fetched
-                                        // again on the next pass.
+                                        // succeeds, and only then prints on printers 2 and 3, so
+                                        // an order whose first print fails is fetched again on the
+                                        // next pass without copies piling up there.
                                         if (orderInfo.Print(WebOrderConfigData.Print1Copies))
                                         {
                                             bmApiClient.SetOrderDownloadStatus(orderGUID);
+                                            orderInfo.Print2(WebOrderConfigData.Print2Copies);
+                                            orderInfo.Print3(WebOrderConfigData.Print3Copies);
                                         }
-                                        orderInfo.Print2(WebOrderConfigData.Print2Copies);
-                                        orderInfo.Print3(WebOrderConfigData.Print3Copies);
                                     }
                                 }
 
@@ -729,13 +745,6 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
             catch (Exception ex)
             {
                 AppTools.WriteLog(ex, "RestartOrderJob");
-            }
-
-            // The worker sleeps the query frequency, in seconds, before completing and restarting.
-            // The timer path passes false so the UI thread is never put to sleep.
-            if (sleep)
-            {
-                System.Threading.Thread.Sleep(WebOrderConfigData.GetWebOrderQueryFrequency() * 1000);
             }
         }
 
@@ -1057,6 +1066,7 @@ namespace Renlaren.JaltaRen.JaltaRenClient.CommonControl
                         ShowData();
                     }
                 }
+                formOrderDetails.Dispose();
                 FormLoading.Fadeout();
             }
         }

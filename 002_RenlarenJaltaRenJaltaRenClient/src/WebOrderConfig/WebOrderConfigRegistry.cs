@@ -243,10 +243,7 @@ namespace Renlaren.JaltaRen.JaltaRenClient.WebOrderConfig
                     }
                 }
 
-                if (webOrderConfigData.UseHttps == false)
-                {
-                    key.SetValue("UseHttps", webOrderConfigData.UseHttps);
-                }
+                key.SetValue("UseHttps", webOrderConfigData.UseHttps);
                 return RValue.OK;
             }
             catch (Exception ex)

@@ -44,5 +44,7 @@ internal static class Program
 		{
 			AppTools.MsgError(ResourceText.HoWxXgoKb(150));
 		}
+		// Held until here: a collected mutex would let a second instance start.
+		GC.KeepAlive(mutex);
 	}
 }
